@@ -105,7 +105,8 @@ namespace WebChartCSharp.MapDemo
 				Rectangle rect = new Rectangle((int)((float)(x * scaleX) + offset), (int)y2, (int)(columnWidth), (int)height2);
 				Point [] pointss = {rect.Location};
 				
-				graphics.TransformPoints(System.Drawing.Drawing2D.CoordinateSpace.Page, System.Drawing.Drawing2D.CoordinateSpace.World, pointss);
+				// Page from World through the world transform: libgdiplus does not implement Graphics.TransformPoints
+				graphics.Transform.TransformPoints(pointss);
 
 				
 				// add the rect

@@ -17,8 +17,8 @@ namespace WebChart
 			this.yValue = yValue;
 		}
 
-		public string XValue { get { return xValue; } set { xValue = value; } }
-		public float YValue { get { return yValue; } set { yValue = value; } }
+		public string XValue { get { return xValue; } }
+		public float YValue { get { return yValue; } }
 	}
 
 	/// <summary>

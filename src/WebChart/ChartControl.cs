@@ -14,7 +14,6 @@ namespace WebChart
 	{
 		private const string Folder = "~/WebCharts/";
 		private ChartEngine engine = new ChartEngine();
-		private string imageID = Guid.NewGuid().ToString("N");
 
 		public ChartControl() : base(HtmlTextWriterTag.Img)
 		{
@@ -25,8 +24,8 @@ namespace WebChart
 		public ChartText XTitle { get { return engine.XTitle; } }
 		public ChartText YTitle { get { return engine.YTitle; } }
 		public ChartText XAxisFont { get { return engine.XAxisFont; } }
-		/// <summary>The unique name of this image.</summary>
-		public string ImageID { get { return imageID; } }
+		/// <summary>The name of this image, from its page's path and its own id, so that each request draws over the last.</summary>
+		public string ImageID { get { return Page.AppRelativeVirtualPath.Substring(2).Replace('/', '_') + "_" + ClientID; } }
 
 		/// <summary>
 		/// Draws the charts at the control's size and saves them as the image.
@@ -36,14 +35,14 @@ namespace WebChart
 			string folder = MapPathSecure(Folder);
 			Directory.CreateDirectory(folder);
 			Bitmap bitmap = engine.GetBitmap(Width.IsEmpty ? 400 : (int)Width.Value, Height.IsEmpty ? 300 : (int)Height.Value);
-			bitmap.Save(Path.Combine(folder, imageID + ".png"), ImageFormat.Png);
+			bitmap.Save(Path.Combine(folder, ImageID + ".png"), ImageFormat.Png);
 			bitmap.Dispose();
 		}
 
 		protected override void AddAttributesToRender(HtmlTextWriter writer)
 		{
 			base.AddAttributesToRender(writer);
-			writer.AddAttribute(HtmlTextWriterAttribute.Src, ResolveUrl(Folder + imageID + ".png"));
+			writer.AddAttribute(HtmlTextWriterAttribute.Src, ResolveUrl(Folder + ImageID + ".png"));
 			writer.AddAttribute(HtmlTextWriterAttribute.Alt, "");
 		}
 	}

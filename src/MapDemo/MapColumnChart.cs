@@ -103,15 +103,15 @@ namespace WebChartCSharp.MapDemo
 				}
 					// Draw bar
 				Rectangle rect = new Rectangle((int)((float)(x * scaleX) + offset), (int)y2, (int)(columnWidth), (int)height2);
-				Point [] pointss = {rect.Location};
+				Point [] points = {rect.Location};
 				
 				// Page from World through the world transform: libgdiplus does not implement Graphics.TransformPoints
-				graphics.Transform.TransformPoints(pointss);
+				graphics.Transform.TransformPoints(points);
 
 				
 				// add the rect
 				if(rects != null)
-					rects.Add(new Rectangle(pointss[0], new Size((int)columnWidth, (int)height2)));
+					rects.Add(new Rectangle(points[0], new Size((int)columnWidth, (int)height2)));
 
 				graphics.FillRectangle(brush, rect);
 				graphics.DrawRectangle(pen, rect);

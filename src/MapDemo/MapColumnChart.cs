@@ -102,7 +102,7 @@ namespace WebChartCSharp.MapDemo
 					height2 = (point.YValue * scaleY);
 				}
 					// Draw bar
-				Rectangle rect = new Rectangle((int)((float)(x * scaleX) + offset), (int)y2, (int)(columnWidth), (int)height2);
+				Rectangle rect = new Rectangle((int)(x * scaleX + offset), (int)y2, (int)(columnWidth), (int)height2);
 				Point [] points = {rect.Location};
 				
 				// Page from World through the world transform: libgdiplus does not implement Graphics.TransformPoints
